@@ -73,7 +73,7 @@ namespace MobilePhoneSpeaker
 
             // The window is found by its exact title text. If no top-level window has that title,
             // hWnd is zero and the calls that use it have no effect.
-            IntPtr hWnd = FindWindow(null, "M-Speaker Server");
+            IntPtr hWnd = FindWindow(null, Global.softwareName);
             ShowWindowAsync(hWnd, SW_NORMAL);
             // Restoring through the other process's own main window handle also covers a minimised
             // window that the title lookup misses.
