@@ -73,7 +73,7 @@ namespace CSCore.SoundIn
         public void Stop()
         {
             _running = false;
-            if (_thread != null && _thread != Thread.CurrentThread)
+            if (_thread != null)
                 _thread.Join();
             _thread = null;
         }

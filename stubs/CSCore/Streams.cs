@@ -24,8 +24,7 @@ namespace CSCore.Streams
         {
             lock (_buffered)
             {
-                for (int i = 0; i < e.ByteCount; i++)
-                    _buffered.Add(e.Data[e.Offset + i]);
+                _buffered.AddRange(new ArraySegment<byte>(e.Data, e.Offset, e.ByteCount));
             }
             DataAvailable?.Invoke(this, e);
         }
