@@ -32,8 +32,9 @@ namespace MobilePhoneSpeaker
 
             checkBoxAutoMinimize.Checked = Settings1.Default.autoMinimize;
             checkBoxAutoRun.Checked = Settings1.Default.autoRun;
+            // Minimised once the window is shown and activated, as activating it restores it under Mono.
             if (Settings1.Default.autoMinimize)
-                this.WindowState = FormWindowState.Minimized;
+                this.BeginInvoke((Action)(() => this.WindowState = FormWindowState.Minimized));
         }
 
         private void comboBoxDevice_SelectedIndexChanged(object sender, EventArgs e)

@@ -61,12 +61,25 @@ namespace MobilePhoneSpeaker.Tests
             }
             Settings1.Default.Reload();
             Assert.True(Settings1.Default.autoMinimize);
-            using (Form1 form = ShowForm1())
+            using (Form1 form = new Form1())
             {
-                Assert.Equal(FormWindowState.Minimized, form.WindowState);
-                CheckBox checkBoxAutoMinimize = Find<CheckBox>(form, "checkBoxAutoMinimize");
-                Assert.True(checkBoxAutoMinimize.Checked);
-                checkBoxAutoMinimize.Checked = false;
+                // Started as Program starts it, then looked at once it has settled.
+                FormWindowState windowState = FormWindowState.Normal;
+                bool boxChecked = false;
+                Timer timer = new Timer { Interval = 500 };
+                timer.Tick += (sender, e) =>
+                {
+                    timer.Stop();
+                    windowState = form.WindowState;
+                    CheckBox checkBoxAutoMinimize = Find<CheckBox>(form, "checkBoxAutoMinimize");
+                    boxChecked = checkBoxAutoMinimize.Checked;
+                    checkBoxAutoMinimize.Checked = false;
+                    form.Close();
+                };
+                timer.Start();
+                Application.Run(form);
+                Assert.Equal(FormWindowState.Minimized, windowState);
+                Assert.True(boxChecked);
             }
         }
     }
