@@ -27,6 +27,20 @@ namespace IWshRuntimeLibrary {
             get;
         }
         
+        [System.Runtime.InteropServices.DispIdAttribute(1000)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        string Arguments {
+            [System.Runtime.InteropServices.DispIdAttribute(1000)]
+            [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [System.Runtime.InteropServices.DispIdAttribute(1000)]
+            [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
         /// <summary>
         /// String properties cross the COM boundary as BSTR, both as return values and as input
         /// parameters.
@@ -45,6 +59,20 @@ namespace IWshRuntimeLibrary {
             set;
         }
         
+        [System.Runtime.InteropServices.DispIdAttribute(1002)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        string Hotkey {
+            [System.Runtime.InteropServices.DispIdAttribute(1002)]
+            [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+            [System.Runtime.InteropServices.DispIdAttribute(1002)]
+            [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
         [System.Runtime.InteropServices.DispIdAttribute(1003)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
         string IconLocation {
@@ -53,6 +81,15 @@ namespace IWshRuntimeLibrary {
             [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
             get;
             [System.Runtime.InteropServices.DispIdAttribute(1003)]
+            [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+            [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1004)]
+        string RelativePath {
+            [System.Runtime.InteropServices.DispIdAttribute(1004)]
             [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
             [param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
             [param: System.Runtime.InteropServices.In()]
@@ -100,6 +137,10 @@ namespace IWshRuntimeLibrary {
             [param: System.Runtime.InteropServices.In()]
             set;
         }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2000)]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        void Load([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] [System.Runtime.InteropServices.In()] string PathLink);
         
         /// <summary>
         /// Writes the shortcut to disk; property changes are not kept until Save is called.

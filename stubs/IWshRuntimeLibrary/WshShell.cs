@@ -24,8 +24,11 @@ namespace IWshRuntimeLibrary
         }
 
         public string FullName { get; }
+        public string Arguments { get { return Get("Arguments"); } set { _properties["Arguments"] = value; } }
         public string Description { get { return Get("Description"); } set { _properties["Description"] = value; } }
+        public string Hotkey { get { return Get("Hotkey"); } set { _properties["Hotkey"] = value; } }
         public string IconLocation { get { return Get("IconLocation"); } set { _properties["IconLocation"] = value; } }
+        public string RelativePath { set { _properties["RelativePath"] = value; } }
         public string TargetPath { get { return Get("TargetPath"); } set { _properties["TargetPath"] = value; } }
         public int WindowStyle { get { return int.Parse(Get("WindowStyle") ?? "1"); } set { _properties["WindowStyle"] = value.ToString(); } }
         public string WorkingDirectory { get { return Get("WorkingDirectory"); } set { _properties["WorkingDirectory"] = value; } }
@@ -34,6 +37,12 @@ namespace IWshRuntimeLibrary
         {
             string value;
             return _properties.TryGetValue(name, out value) ? value : null;
+        }
+
+        public void Load(string PathLink)
+        {
+            foreach (string line in File.ReadAllLines(PathLink))
+                _properties[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
         }
 
         public void Save()
