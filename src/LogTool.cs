@@ -44,12 +44,12 @@ namespace MobilePhoneSpeaker
                 }
                 else
                 {
-                    // With no exception only a timestamp and a blank line are written; ExtraMsg is
-                    // dropped.
+                    // With no exception a timestamp, ExtraMsg and a blank line are written.
                     string logContent = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     using (StreamWriter sw = new StreamWriter(file, true))
                     {
                         sw.WriteLine(logContent);
+                        sw.WriteLine(ExtraMsg);
                         sw.WriteLine();
                         sw.Close();
                     }

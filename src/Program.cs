@@ -55,7 +55,7 @@ namespace MobilePhoneSpeaker
                 if (process.Id != current.Id)
                 {
                     //Make sure that the process is running from the exe file.
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == current.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule.FileName)
                     {
                         //Return the other process instance.  
                         return process;

@@ -49,7 +49,7 @@ namespace MobilePhoneSpeaker
                     defaultDevice = mmdeviceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, CSCore.CoreAudioAPI.Role.Multimedia);
                     Frequency = defaultDevice.DeviceFormat.SampleRate;
                     Channel = defaultDevice.DeviceFormat.Channels;
-                    SampBit = (int)defaultDevice.DeviceFormat.SampleRate;
+                    SampBit = defaultDevice.DeviceFormat.BitsPerSample;
                     return defaultDevice;
                 }
                 catch
@@ -65,7 +65,7 @@ namespace MobilePhoneSpeaker
             {
                 Frequency = (int)selectedDevice.DeviceFormat.SampleRate;
                 Channel = (int)selectedDevice.DeviceFormat.Channels;
-                SampBit = 8;
+                SampBit = selectedDevice.DeviceFormat.BitsPerSample;
             }
         }
 

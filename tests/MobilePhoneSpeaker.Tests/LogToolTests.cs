@@ -18,7 +18,7 @@ namespace MobilePhoneSpeaker.Tests
             {
                 LogTool.WriteLog("when stop capture", e);
             }
-            LogTool.WriteLog("dropped", null);
+            LogTool.WriteLog("no exception", null);
             Thread thread = new Thread(() =>
             {
                 try
@@ -39,10 +39,11 @@ namespace MobilePhoneSpeaker.Tests
             Assert.Equal("when stop capture", lines[1]);
             Assert.Equal("类型:InvalidOperationException", lines[2]);
             Assert.Contains(nameof(WriteLogAppendsExceptionsToTheDaysLogButNoThreadAbort), lines[3]);
-            // With no exception, a time line alone; the abort adds nothing.
+            // With no exception, a time line and the message; the abort adds nothing.
             Assert.Equal("", lines[lines.Length - 1]);
-            Assert.True(DateTime.TryParse(lines[lines.Length - 2], out _));
-            Assert.DoesNotContain(lines, line => line.Contains("dropped") || line.Contains("aborted"));
+            Assert.Equal("no exception", lines[lines.Length - 2]);
+            Assert.True(DateTime.TryParse(lines[lines.Length - 3], out _));
+            Assert.DoesNotContain(lines, line => line.Contains("aborted"));
         }
     }
 }
