@@ -80,7 +80,7 @@ namespace MobilePhoneSpeaker
 
         private void buttonStop_Click(object sender, EventArgs e)
         {
-            SoundCard.StopRecrod();
+            SoundCard.StopRecord();
             SetRecording(false);
         }
 
@@ -96,7 +96,7 @@ namespace MobilePhoneSpeaker
         {
             // Stopping completes the file.
             if (buttonStop.Enabled)
-                SoundCard.StopRecrod();
+                SoundCard.StopRecord();
         }
 
         private void checkBoxAutoMinimize_CheckedChanged(object sender, EventArgs e)

@@ -112,7 +112,7 @@ namespace MobilePhoneSpeaker
         }
         /// <summary>
         /// Affects only this instance's capture. A recording started by StartRecord is ended by
-        /// StopRecrod.
+        /// StopRecord.
         /// </summary>
         public void StopCapture()
         {
@@ -274,7 +274,7 @@ namespace MobilePhoneSpeaker
         /// Capture stops before the writer is disposed so no callback writes to a closed file.
         /// Disposing the WaveWriter completes the WAV header.
         /// </summary>
-        public static void StopRecrod()
+        public static void StopRecord()
         {
 
             if (_soundIn1 != null)
