@@ -28,8 +28,8 @@ namespace MobilePhoneSpeaker
         public System.Net.Sockets.TcpClient tcpClient;
         private WasapiCapture _soundIn;
         private IWaveSource _finalSource;
-        private static WasapiCapture _soundIn1;
-        private static IWaveSource _finalSource1;
+        private static WasapiCapture _recordSoundIn;
+        private static IWaveSource _recordSource;
         private static IWriteable _writer;
         public static MMDevice selectedDevice = null;
         /// <summary>
@@ -230,33 +230,33 @@ namespace MobilePhoneSpeaker
             // records what the device plays.
             if (selectedDevice.DataFlow.Equals(CSCore.CoreAudioAPI.DataFlow.Capture))
             {
-                _soundIn1 = new WasapiCapture();
+                _recordSoundIn = new WasapiCapture();
             }
             else
             {
-                _soundIn1 = new WasapiLoopbackCapture();
+                _recordSoundIn = new WasapiLoopbackCapture();
             }
-            _soundIn1.Device = selectedDevice;
-            _soundIn1.Initialize();
+            _recordSoundIn.Device = selectedDevice;
+            _recordSoundIn.Initialize();
 
-            var soundInSource = new SoundInSource(_soundIn1);
+            var soundInSource = new SoundInSource(_recordSoundIn);
 
 
 
             var singleBlockNotificationStream = new SingleBlockNotificationStream(soundInSource.ToSampleSource());
 
-            _finalSource1 = singleBlockNotificationStream.ToWaveSource();
+            _recordSource = singleBlockNotificationStream.ToWaveSource();
 
-                _writer = new WaveWriter(path, _finalSource1.WaveFormat);
+                _writer = new WaveWriter(path, _recordSource.WaveFormat);
 
           // Holds one second of audio, e.g. 44100 Hz × 2 channels × 2 bytes = 176400 bytes.
-          byte[] buffer = new byte[_finalSource1.WaveFormat.BytesPerSecond];
+          byte[] buffer = new byte[_recordSource.WaveFormat.BytesPerSecond];
 
             soundInSource.DataAvailable += (s, e) => {
                 int read;
                 // Reads until the source is empty so that no captured data is left waiting for the
                 // next callback.
-                while ((read = _finalSource1.Read(buffer, 0, buffer.Length)) > 0)
+                while ((read = _recordSource.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     if (!SoundCard.pauseRecord) { _writer.Write(buffer, 0, read); }
                 }
@@ -265,7 +265,7 @@ namespace MobilePhoneSpeaker
             // Attached before Start so that the first blocks also reach the waveform.
             singleBlockNotificationStream.SingleBlockRead += SingleBlockNotificationStreamOnSingleBlockRead;
 
-            _soundIn1.Start();
+            _recordSoundIn.Start();
 
         }
 
@@ -277,19 +277,19 @@ namespace MobilePhoneSpeaker
         public static void StopRecord()
         {
 
-            if (_soundIn1 != null)
+            if (_recordSoundIn != null)
             {
-                _soundIn1.Stop();
-                _soundIn1.Dispose();
-                _soundIn1 = null;
+                _recordSoundIn.Stop();
+                _recordSoundIn.Dispose();
+                _recordSoundIn = null;
             }
             if (_writer is IDisposable)
                 ((IDisposable)_writer).Dispose();
 
-            if (_finalSource1 != null)
+            if (_recordSource != null)
             {
-                _finalSource1.Dispose();
-                _finalSource1 = null;
+                _recordSource.Dispose();
+                _recordSource = null;
             }
         }
 
