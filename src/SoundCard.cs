@@ -63,8 +63,8 @@ namespace MobilePhoneSpeaker
         {
             if (selectedDevice != null)
             {
-                Frequency = (int)selectedDevice.DeviceFormat.SampleRate;
-                Channel = (int)selectedDevice.DeviceFormat.Channels;
+                Frequency = selectedDevice.DeviceFormat.SampleRate;
+                Channel = selectedDevice.DeviceFormat.Channels;
                 SampBit = selectedDevice.DeviceFormat.BitsPerSample;
             }
         }
